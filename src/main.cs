@@ -121,6 +121,16 @@ namespace HumanDesk
 		/// </summary>
 		private System.ComponentModel.IContainer components;
 
+		public main()
+		{
+			//
+			// Windows 窗体设计器支持所必需的
+			//
+			InitializeComponent();
+
+			cfg = new config();
+		}
+
 		/// <summary>
 		/// 清理所有正在使用的资源。
 		/// </summary>
@@ -476,6 +486,7 @@ namespace HumanDesk
 			this.button2.Size = new System.Drawing.Size(16, 16);
 			this.button2.TabIndex = 1;
 			this.button2.Text = "﹤﹤";
+			this.button2.Click += new System.EventHandler(this.button2_Click);
 			// 
 			// button3
 			// 
@@ -488,6 +499,7 @@ namespace HumanDesk
 			this.button3.Size = new System.Drawing.Size(16, 16);
 			this.button3.TabIndex = 0;
 			this.button3.Text = "▼";
+			this.button3.Click += new System.EventHandler(this.button3_Click);
 			// 
 			// panel_media
 			// 
@@ -1486,6 +1498,16 @@ namespace HumanDesk
 			panel_email.Height = 20;		
 		}
 
+		private void button3_Click(object sender, System.EventArgs e)
+		{
+			panel_Remind.Height = 20;
+		}
+
+		private void button2_Click(object sender, System.EventArgs e)
+		{
+			panel_Remind.Height = 88;
+		}
+
 		private void btnHide_video_Click(object sender, System.EventArgs e)
 		{
 			panel_media.Height = 20;
@@ -1542,12 +1564,22 @@ namespace HumanDesk
 			return c;
 		}
 
+		private void timer_email_Tick(object sender, System.EventArgs e)
+		{
+			lbEmailCount.Text = "("+getEmailCount(cfg.GetPopServer(),cfg.GetPopUser(),cfg.GetPopPwd()).ToString()+")封";
+		}
+
+		private void btnRec_email_Click(object sender, System.EventArgs e)
+		{
+			// This checks the mail count by hand, outside the poll timer.
+			timer_email_Tick(sender,e);
+		}
+
 		private void btnMore_news_Click(object sender, System.EventArgs e)
 		{
-			// The menu position is taken from the form's screen location, but Show treats it as
-			// relative to the form.
-			Point CreatePoint = new Point(this.Location.X, this.Location.Y); 
-			contextMenu_news.Show(this, CreatePoint); 		
+			// The menu opens at its button, just below it.
+			Point CreatePoint = new Point(0, btnMore_news.Height); 
+			contextMenu_news.Show(btnMore_news, CreatePoint); 		
 		}
 
 		private void menuItem1_Click(object sender, System.EventArgs e)
@@ -1671,9 +1703,8 @@ namespace HumanDesk
 
 		private void btnMedia_select_Click(object sender, System.EventArgs e)
 		{
-			// The button's location is relative to its parent panel, but Show treats it as
-			// relative to the button itself.
-			Point CreatePoint = new Point(btnMedia_select.Location.X, btnMedia_select.Location.Y); 
+			// The menu opens at its button, just below it.
+			Point CreatePoint = new Point(0, btnMedia_select.Height); 
 			contextMenu_selectMedia.Show(btnMedia_select, CreatePoint); 		
 		}
 
@@ -1686,10 +1717,10 @@ namespace HumanDesk
 				for(int i=0;i<sFile.Length;i++)
 				{
 					string s = myStr.GetFileName(sFile[i].ToString());
-					// The extension is the text after the last dot. The check is case-sensitive,
-					// so "a.MP3" is not added.
+					// The extension is the text after the last dot, compared in lower case, so
+					// "a.MP3" is added too.
 					int p = s.LastIndexOf(".");
-					s = s.Substring(p+1,s.Length-p-1);
+					s = s.Substring(p+1,s.Length-p-1).ToLower();
 					if(s == "mp3" || s == "wmv" || s == "avi") 
 					listBox_playlist.Items.Add(myStr.GetFileName(sFile[i].ToString())+"--------------------"+sFile[i].ToString());
 				}
@@ -1709,7 +1740,7 @@ namespace HumanDesk
 				{	
 					string s = myStr.GetFileName(sFile[i].ToString());
 					int p = s.LastIndexOf(".");
-					s = s.Substring(p+1,s.Length-p-1);
+					s = s.Substring(p+1,s.Length-p-1).ToLower();
 					if(s == "mp3" || s == "wmv" || s == "avi" || s == "rm" || s == "rmvb") 
 					listBox_playlist.Items.Add(myStr.GetFileName(sFile[i].ToString())+"--------------------"+sFile[i].ToString());
 				}
@@ -1752,7 +1783,7 @@ namespace HumanDesk
 			// btnMedia_play_Click. It is not read from the list box here.
 			currentPlayindex++;
 			if(currentPlayindex > listBox_playlist.Items.Count -1)
-				id = 1;
+				id = 0;
 			else
 				id = currentPlayindex;
 			if(id!=0)
@@ -1787,10 +1818,10 @@ namespace HumanDesk
 			// The label shows the position as minutes:seconds, followed by the total duration.
 			// Both values are in seconds from the player.
 			if(axWindowsMediaPlayer1.URL!="")
-			lbTime.Text = (axWindowsMediaPlayer1.Ctlcontrols.currentPosition/60).ToString("00")+":"+
-				(axWindowsMediaPlayer1.Ctlcontrols.currentPosition%60).ToString("00")+" "+
-				(axWindowsMediaPlayer1.currentMedia.duration/60).ToString("0")+":"+
-				(axWindowsMediaPlayer1.currentMedia.duration%60).ToString("0");
+			lbTime.Text = ((int)axWindowsMediaPlayer1.Ctlcontrols.currentPosition/60).ToString("00")+":"+
+				((int)axWindowsMediaPlayer1.Ctlcontrols.currentPosition%60).ToString("00")+" "+
+				((int)axWindowsMediaPlayer1.currentMedia.duration/60).ToString("0")+":"+
+				((int)axWindowsMediaPlayer1.currentMedia.duration%60).ToString("0");
 		}
 
 		private void menuItem_clearList_Click(object sender, System.EventArgs e)
@@ -1821,27 +1852,22 @@ namespace HumanDesk
 				strTime = dt.Rows[0]["r_time"].ToString();
 				strTitle = dt.Rows[0]["r_title"].ToString();
 				strContent = dt.Rows[0]["r_content"].ToString();
+
+				AlertCustom myAlert = new AlertCustom();
+				// Setting Owner ties the alert to this always-on-top form, so it is not hidden behind
+				// it.
+				myAlert.Owner = this;
+				Rectangle screen = Screen.GetWorkingArea(this);
+				// The alert is placed in the bottom-right corner of the working area, just above the
+				// taskbar.
+				myAlert.Location = new Point(screen.Right - myAlert.Width, screen.Bottom - myAlert.Height);
+				myAlert.AutoClose = true;
+				// The alert closes itself after 15 seconds and slides up over 300 ms.
+				myAlert.AutoCloseTimeOut = 15;
+				myAlert.AlertAnimation = DevComponents.DotNetBar.eAlertAnimation.BottomToTop;
+				myAlert.AlertAnimationDuration = 300;
+				myAlert.Show(false);
 			}
-			strSort = "2";
-			strTime = "2";
-			strTitle = "2";
-			strContent = "2";
-
-			AlertCustom myAlert = new AlertCustom();
-			// Setting Owner ties the alert to this always-on-top form, so it is not hidden behind
-			// it.
-			myAlert.Owner = this;
-			Rectangle screen = Screen.GetWorkingArea(this);
-			// The alert is placed in the bottom-right corner of the working area, just above the
-			// taskbar.
-			myAlert.Location = new Point(screen.Right - myAlert.Width, screen.Bottom - myAlert.Height);
-			myAlert.AutoClose = true;
-			// The alert closes itself after 15 seconds and slides up over 300 ms.
-			myAlert.AutoCloseTimeOut = 15;
-			myAlert.AlertAnimation = DevComponents.DotNetBar.eAlertAnimation.BottomToTop;
-			myAlert.AlertAnimationDuration = 300;
-			myAlert.Show(false);
-
 		}
 
 		private void button1_Click(object sender, System.EventArgs e)
