@@ -95,7 +95,7 @@ namespace HumanDesk
 			this.dataGrid_remind.Name = "dataGrid_remind";
 			this.dataGrid_remind.ReadOnly = true;
 			this.dataGrid_remind.Size = new System.Drawing.Size(472, 206);
-			this.dataGrid_remind.TabIndex = 0;
+			this.dataGrid_remind.TabIndex = 1;
 			// 
 			// panel_add
 			// 
@@ -116,7 +116,7 @@ namespace HumanDesk
 			this.panel_add.Location = new System.Drawing.Point(0, 206);
 			this.panel_add.Name = "panel_add";
 			this.panel_add.Size = new System.Drawing.Size(472, 136);
-			this.panel_add.TabIndex = 1;
+			this.panel_add.TabIndex = 0;
 			// 
 			// lbSort
 			// 
