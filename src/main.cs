@@ -1852,22 +1852,25 @@ namespace HumanDesk
 				strTime = dt.Rows[0]["r_time"].ToString();
 				strTitle = dt.Rows[0]["r_title"].ToString();
 				strContent = dt.Rows[0]["r_content"].ToString();
-
-				AlertCustom myAlert = new AlertCustom();
-				// Setting Owner ties the alert to this always-on-top form, so it is not hidden behind
-				// it.
-				myAlert.Owner = this;
-				Rectangle screen = Screen.GetWorkingArea(this);
-				// The alert is placed in the bottom-right corner of the working area, just above the
-				// taskbar.
-				myAlert.Location = new Point(screen.Right - myAlert.Width, screen.Bottom - myAlert.Height);
-				myAlert.AutoClose = true;
-				// The alert closes itself after 15 seconds and slides up over 300 ms.
-				myAlert.AutoCloseTimeOut = 15;
-				myAlert.AlertAnimation = DevComponents.DotNetBar.eAlertAnimation.BottomToTop;
-				myAlert.AlertAnimationDuration = 300;
-				myAlert.Show(false);
 			}
+			else
+				return;
+
+			AlertCustom myAlert = new AlertCustom();
+			// Setting Owner ties the alert to this always-on-top form, so it is not hidden behind
+			// it.
+			myAlert.Owner = this;
+			Rectangle screen = Screen.GetWorkingArea(this);
+			// The alert is placed in the bottom-right corner of the working area, just above the
+			// taskbar.
+			myAlert.Location = new Point(screen.Right - myAlert.Width, screen.Bottom - myAlert.Height);
+			myAlert.AutoClose = true;
+			// The alert closes itself after 15 seconds and slides up over 300 ms.
+			myAlert.AutoCloseTimeOut = 15;
+			myAlert.AlertAnimation = DevComponents.DotNetBar.eAlertAnimation.BottomToTop;
+			myAlert.AlertAnimationDuration = 300;
+			myAlert.Show(false);
+
 		}
 
 		private void button1_Click(object sender, System.EventArgs e)
