@@ -346,7 +346,7 @@ namespace HumanDesk
 						{
 							intTemp=Convert.ToInt32(strConditionFieldValue);
 						}
-						catch{intTemp=0;}		
+						catch{continue;}		
 						if(intTemp==Convert.ToInt32(p_strConditionFieldValue))
 						{
 							try{
@@ -364,7 +364,7 @@ namespace HumanDesk
 						{
 							dblTemp=Convert.ToDouble(strConditionFieldValue);
 						}
-						catch{dblTemp=0;}		
+						catch{continue;}		
 						if(dblTemp==Convert.ToDouble(p_strConditionFieldValue))
 						{
 							try{
@@ -412,7 +412,7 @@ namespace HumanDesk
 			OleDbConnection conn = new OleDbConnection(g_strConnectionString);  
 			conn.Open();  
 			OleDbCommand cmd = new OleDbCommand(Sql, conn);  	
-			OleDbDataReader dataReader = cmd.ExecuteReader();
+			OleDbDataReader dataReader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
 
 			return dataReader;		
 		}

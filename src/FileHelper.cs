@@ -49,7 +49,7 @@ namespace HumanDesk
 		{
 			string Result="";
 			
-			FileStream fs=new FileStream(strFileName,FileMode.Open);   
+			FileStream fs=new FileStream(strFileName,FileMode.Open,FileAccess.Read,FileShare.ReadWrite);   
 			StreamReader sr=new StreamReader(fs);   
 
 			for(int i=0;i<=intLine-1;i++)

@@ -10,6 +10,11 @@ namespace HumanDesk
 	public class StringHelper
 	{
 		/// <summary>
+		/// One generator for all the random calls, so calls close together do not repeat each other
+		/// </summary>
+		private static Random RandomObject=new Random();
+
+		/// <summary>
 		/// Determine the string whether a 32-bit signed integer
 		/// </summary>
 		/// <param name="strNumeric">Source string</param>
@@ -19,7 +24,7 @@ namespace HumanDesk
 			bool Result=false;
 			try
 			{
-				Convert.ToInt32(strNumeric);
+				Int32.Parse(strNumeric);
 				Result = true;
 			}
 			catch
@@ -39,7 +44,7 @@ namespace HumanDesk
 			bool Result=false;
 			try
 			{
-				Convert.ToDouble(strNumeric);
+				Double.Parse(strNumeric);
 				Result = true;
 			}
 			catch
@@ -59,7 +64,7 @@ namespace HumanDesk
 			bool Result=false;
 			try
 			{
-				Convert.ToDecimal(strNumeric);
+				Decimal.Parse(strNumeric);
 				Result = true;
 			}
 			catch
@@ -79,7 +84,7 @@ namespace HumanDesk
 			bool Result=false;
 			try
 			{
-				Convert.ToDateTime(strDatetime);
+				DateTime.Parse(strDatetime);
 				Result = true;
 			}
 			catch
@@ -244,7 +249,7 @@ namespace HumanDesk
 			string strResult="";
 			string strTemp1="";
 			foreach(DictionaryEntry de in MyHashtable)
-				if(de.Value.ToString()!="" && de.Value.ToString()!=null)
+				if(de.Value!=null && de.Value.ToString()!="")
 				{					
 					strTemp1=de.Key.ToString()+KeyValueLinkSign+de.Value.ToString();
 					if(strResult=="") 
@@ -263,7 +268,6 @@ namespace HumanDesk
 		public int GetRandomInt(int MinInt,int MaxInt)
 		{
 			int intRandomResult=1;
-			Random RandomObject=new Random(unchecked((int)DateTime.Now.Ticks));
 			intRandomResult=RandomObject.Next(MinInt,MaxInt);
 			return intRandomResult;
 		}
@@ -275,7 +279,7 @@ namespace HumanDesk
 		public  string GetRandomColor() 
 		{
 			int Length=6;
-			Random Randomnum=new Random();	
+			Random Randomnum=RandomObject;	
 			byte[] RandomArray = new byte[ Length ];
 
 			int temp;
@@ -296,7 +300,7 @@ namespace HumanDesk
 		/// <returns>random string</returns>
 		public  string GetRandomString(int Length) 
 		{
-			Random Randomnum=new Random();	
+			Random Randomnum=RandomObject;	
 			byte[] RandomArray = new byte[ Length ];
 			int temp;
 			for( int i = 0; i < Length ; i++ ){
@@ -315,7 +319,7 @@ namespace HumanDesk
 		/// <returns>random string</returns>
 		public  string GetRandomNumericString(int Length) 
 		{
-			Random Randomnum=new Random();	
+			Random Randomnum=RandomObject;	
 			byte[] RandomArray = new byte[ Length ];
 
 			int temp;
@@ -601,7 +605,7 @@ namespace HumanDesk
 			int intEnd=strResult.Length-1;
 			strResult=strResult.Replace("/","\\");
 			int i;
-			for(i=0;i<=strResult.Length-1;i++)
+			for(i=0;i<=strResult.Length-1 && strResult.Substring(i,1)!="?";i++)
 				if (strResult.Substring(i,1)=="\\")
 					intStart=i+1;
 			for(i=0;i<=strResult.Length-1;i++)

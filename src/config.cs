@@ -57,7 +57,7 @@ namespace HumanDesk
 			string strResult="";
 			string strSource=fileHelper.ReadFileLine(strFileName,5);
 			char[] charSplit={'='};
-			string[] arrResult=strSource.Split(charSplit);
+			string[] arrResult=strSource.Split(charSplit,2);
 			strResult=arrResult[1].ToString();
 			return strResult;
 		}

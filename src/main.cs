@@ -561,7 +561,7 @@ namespace HumanDesk
 			// btnMedia_select
 			// 
 			this.btnMedia_select.BackColor = System.Drawing.SystemColors.Control;
-			this.btnMedia_select.ContextMenu = this.contextMenu_news;
+			this.btnMedia_select.ContextMenu = this.contextMenu_selectMedia;
 			this.btnMedia_select.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
 			this.btnMedia_select.Font = new System.Drawing.Font("宋体", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(134)));
 			this.btnMedia_select.Location = new System.Drawing.Point(104, 2);
@@ -1541,17 +1541,18 @@ namespace HumanDesk
 			// The timeout is set before Connect so that a server that does not answer does not
 			// hold up the UI thread for long.
 			pop3.Timeout = 500;
+			int c = 0;
 			try
 			{
 				// Port 110 is the standard POP3 port. A failed connect is swallowed here, and
-				// Count is still read afterwards.
+				// the count stays 0.
 				pop3.Connect(strUser,strPwd,strServer,110);
+				c = pop3.Count;
 			}
 			catch(Exception exc)
 			{
 				string str = exc.Message.ToString();
 			}
-			int c = pop3.Count;
 			try
 			{
 				// A failed disconnect is ignored, so the count already read is still returned.
@@ -1750,6 +1751,9 @@ namespace HumanDesk
 
 		private void listBox_playlist_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
+			// Clearing the list changes the selection to no entry, which has nothing to play.
+			if(listBox_playlist.SelectedIndex == -1)
+				return;
 			axWindowsMediaPlayer1.URL = mediaUrl(listBox_playlist.Text);
 			// Choosing a list entry starts playing it at once, with no separate press of Play.
 			btnMedia_play_Click(sender,e);

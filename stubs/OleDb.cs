@@ -147,6 +147,14 @@ namespace System.Data.OleDb
 			return new OleDbDataReader(sqlCommand.ExecuteReader());
 		}
 
+		/// <summary>
+		/// With CommandBehavior.CloseConnection, closing the reader closes the connection too.
+		/// </summary>
+		public OleDbDataReader ExecuteReader(CommandBehavior behavior)
+		{
+			return new OleDbDataReader(sqlCommand.ExecuteReader(behavior));
+		}
+
 		public void Dispose()
 		{
 			sqlCommand.Dispose();

@@ -2,6 +2,8 @@ extern alias app;
 using System.Collections;
 using System.Data;
 using System.IO;
+using System.Runtime.InteropServices;
+using System.Text;
 using System.Windows.Forms;
 using NUnit.Framework;
 using OleDbConnection = app::System.Data.OleDb.OleDbConnection;
@@ -44,6 +46,38 @@ namespace HumanDesk.Tests
 			OleDbConnection conn = new OleDbConnection(strConnectionString);
 			Assert.That(myDb.GetTableRecordCount(conn, "select * from remind"), Is.EqualTo(3));
 			Assert.That(myDb.GetTableRecordCount(conn, "select * from remind where r_id > 1"), Is.EqualTo(2));
+		}
+
+		[DllImport("libc")]
+		private static extern int readlink(string path, byte[] buf, int bufsiz);
+
+		/// <summary>
+		/// How many of this process's open files are the given file.
+		/// </summary>
+		private static int OpenCount(string strFile)
+		{
+			int intCount = 0;
+			byte[] arrPath = new byte[4096];
+			foreach(string strFd in Directory.GetFileSystemEntries("/proc/self/fd"))
+			{
+				int intLength = readlink(strFd, arrPath, arrPath.Length);
+				if(intLength > 0 && Encoding.UTF8.GetString(arrPath, 0, intLength) == strFile)
+					intCount++;
+			}
+			return intCount;
+		}
+
+		[Test]
+		public void GetTableOleDbDataReader_ReadsRowsAndClosingFreesTheFile()
+		{
+			AddReminders(5);
+			app::System.Data.OleDb.OleDbDataReader reader = myDb.GetTableOleDbDataReader("select r_title from remind", strConnectionString);
+			Assert.That(reader.Read(), Is.True);
+			Assert.That(reader["r_title"], Is.EqualTo("r5"));
+			Assert.That(OpenCount(strDataFile), Is.GreaterThan(0));
+
+			reader.Close();
+			Assert.That(OpenCount(strDataFile), Is.EqualTo(0));
 		}
 
 		[Test]

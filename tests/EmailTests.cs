@@ -121,6 +121,19 @@ namespace HumanDesk.Tests
 			Assert.That(cfg.GetPopSoft(), Is.EqualTo("jmail"));
 			Assert.That(cfg.GetPopTime(), Is.EqualTo("300000"));
 			Assert.That(cfg.GetPopPort(), Is.EqualTo("110"));
+
+			// A password may hold "=" itself.
+			string strIni = Application.StartupPath + "/sys.ini";
+			string strKept = File.ReadAllText(strIni);
+			try
+			{
+				File.WriteAllText(strIni, strKept.Replace("PopPwd=hdpass", "PopPwd=hd=pass="));
+				Assert.That(cfg.GetPopPwd(), Is.EqualTo("hd=pass="));
+			}
+			finally
+			{
+				File.WriteAllText(strIni, strKept);
+			}
 		}
 	}
 }

@@ -56,6 +56,23 @@ namespace HumanDesk.Tests
 		}
 
 		[Test]
+		public void ClearList_KeepsPlayingWithNoEntry()
+		{
+			listBox.SelectedIndex = 0;
+			Get<MenuItem>(myMain, "menuItem_clearList").PerformClick();
+			Assert.That(listBox.Items.Count, Is.EqualTo(0));
+			// Clearing a list with a chosen entry raises the change of selection on .NET; Mono's does not.
+			Call(myMain, "listBox_playlist_SelectedIndexChanged", listBox, EventArgs.Empty);
+			Assert.That(player.URL, Is.EqualTo("/music/a.mp3"));
+		}
+
+		[Test]
+		public void MediaButton_RightClickOpensTheMediaMenu()
+		{
+			Assert.That(Get<Button>(myMain, "btnMedia_select").ContextMenu, Is.SameAs(Get<ContextMenu>(myMain, "contextMenu_selectMedia")));
+		}
+
+		[Test]
 		public void MediaUrl_TakesPathAfterLastSeparator()
 		{
 			Assert.That(myMain.mediaUrl("a" + Separator + "b.mp3" + Separator + "/music/c.mp3"), Is.EqualTo("/music/c.mp3"));

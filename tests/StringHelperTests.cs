@@ -1,3 +1,4 @@
+using System.Collections;
 using NUnit.Framework;
 
 namespace HumanDesk.Tests
@@ -58,6 +59,31 @@ namespace HumanDesk.Tests
 			Assert.That(myStr.DecodeBase64(strEncoded), Is.EqualTo("HumanDesk 提醒"));
 			Assert.That(myStr.EncodeBase64(""), Is.EqualTo(""));
 			Assert.That(myStr.DecodeBase64(null), Is.EqualTo(""));
+		}
+
+		[Test]
+		public void IsNumberOrDate_TrueOnlyForThatKind()
+		{
+			Assert.That(myStr.IsInt32("12"), Is.True);
+			Assert.That(myStr.IsInt32("1.5"), Is.False);
+			Assert.That(myStr.IsDouble("1.5"), Is.True);
+			Assert.That(myStr.IsDecimal("x"), Is.False);
+			Assert.That(myStr.IsDateTime("2005-05-20"), Is.True);
+			Assert.That(myStr.IsInt32(null), Is.False);
+			Assert.That(myStr.IsDouble(null), Is.False);
+			Assert.That(myStr.IsDecimal(null), Is.False);
+			Assert.That(myStr.IsDateTime(null), Is.False);
+		}
+
+		[Test]
+		public void GetHashTableValueList_LeavesOutEmptyAndNullValues()
+		{
+			Hashtable ht = new Hashtable();
+			ht["PopUser"] = "humandesk";
+			ht["PopPwd"] = "";
+			ht["PopEmail"] = null;
+
+			Assert.That(myStr.GetHashTableValueList(ht, "=", ";"), Is.EqualTo("PopUser=humandesk"));
 		}
 
 		[Test]
