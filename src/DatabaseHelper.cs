@@ -203,7 +203,6 @@ namespace HumanDesk
 			}	
 
 			dstTable.Dispose();
-			dstTable.Dispose();
 			odaDataAdapter.Dispose();		
 			intResult++;
 			return intResult;
@@ -405,11 +404,11 @@ namespace HumanDesk
 		/// Get OleDb database DataReader object
 		/// </summary>
 		/// <param name="Sql">Sql string</param>
-		/// <param name="g_strConnectionString">The connection string of OleDb database connection object</param>
+		/// <param name="strConnectionString">The connection string of OleDb database connection object</param>
 		/// <returns>a OleDb database DataReader object</returns>
-		public OleDbDataReader GetTableOleDbDataReader( string Sql,string g_strConnectionString)  
+		public OleDbDataReader GetTableOleDbDataReader( string Sql,string strConnectionString)  
 		{  
-			OleDbConnection conn = new OleDbConnection(g_strConnectionString);  
+			OleDbConnection conn = new OleDbConnection(strConnectionString);  
 			conn.Open();  
 			OleDbCommand cmd = new OleDbCommand(Sql, conn);  	
 			OleDbDataReader dataReader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
@@ -497,7 +496,7 @@ namespace HumanDesk
 		/// <param name="dtData">System.Data.DataTable object(datagrid)</param>
 		/// <param name="ht">Hashtable{strFromName,strToName}</param>
 		/// <returns>A formated System.Data.DataTable object(formated datagrid)</returns>
-		public DataTable FotmatDataTableColumns(DataTable dtData,Hashtable ht)
+		public DataTable FormatDataTableColumns(DataTable dtData,Hashtable ht)
 		{
 			foreach(DictionaryEntry de in ht)
 			{

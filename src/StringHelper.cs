@@ -279,14 +279,13 @@ namespace HumanDesk
 		public  string GetRandomColor() 
 		{
 			int Length=6;
-			Random Randomnum=RandomObject;	
 			byte[] RandomArray = new byte[ Length ];
 
 			int temp;
 			for( int i = 0; i < Length ; i++ ){
 				temp=0;		
 				while ( !((temp>=0x30 && temp<=0x039) || (temp>=0x41 && temp<=0x46))) 
-					temp=Randomnum.Next(0x30,0x7d);
+					temp=RandomObject.Next(0x30,0x7d);
 				RandomArray[ i ] = (byte)temp;
 			}
 
@@ -300,13 +299,12 @@ namespace HumanDesk
 		/// <returns>random string</returns>
 		public  string GetRandomString(int Length) 
 		{
-			Random Randomnum=RandomObject;	
 			byte[] RandomArray = new byte[ Length ];
 			int temp;
 			for( int i = 0; i < Length ; i++ ){
 				temp=0;		
 				while ( !((temp>=0x30 && temp<=0x39) || (temp>=0x41 && temp<=0x5a) || (temp>=0x61 && temp<=0x7a))) 
-					temp=Randomnum.Next(0x30,0x7d);
+					temp=RandomObject.Next(0x30,0x7d);
 				RandomArray[ i ] = (byte)temp;
 			}
 			return new String( System.Text.Encoding.ASCII.GetChars( RandomArray ) );
@@ -319,14 +317,13 @@ namespace HumanDesk
 		/// <returns>random string</returns>
 		public  string GetRandomNumericString(int Length) 
 		{
-			Random Randomnum=RandomObject;	
 			byte[] RandomArray = new byte[ Length ];
 
 			int temp;
 			for( int i = 0; i < Length ; i++ ){
 				temp=0;		
 				while ( !(temp>=0x30 && temp<=0x39)) 
-					temp=Randomnum.Next(0x30,0x7d);
+					temp=RandomObject.Next(0x30,0x7d);
 				RandomArray[ i ] = (byte)temp;
 			}
 			return new String( System.Text.Encoding.ASCII.GetChars( RandomArray ) );
@@ -559,7 +556,7 @@ namespace HumanDesk
 			else
 			{
 				foreach(string Item in strArrayString.Split(','))
-					if(Item.ToString()==strTagString) 
+					if(Item==strTagString) 
 						blnResult=true;
 			}
 			return blnResult;

@@ -17,13 +17,13 @@ namespace HumanDesk
 		public readonly string g_strEmail			= "webmaster@vendor.example";
 		public readonly string g_strCompanyPhone	= "10000000000";
 
-		private string strFileName=System.Windows.Forms.Application.StartupPath.ToString()+"/sys.ini";
+		private string strFileName=System.Windows.Forms.Application.StartupPath+"/sys.ini";
 		private FileHelper fileHelper=new FileHelper();
 		public readonly int g_intPort				= 5555;
 		public readonly int g_intMessageLength		= 1024;
    
 		public readonly string g_strConnectionString=@"Provider = Microsoft.Jet.OLEDB.4.0;Data Source = "
-			+System.Windows.Forms.Application.StartupPath.ToString()+@"/support/data.mdb";
+			+System.Windows.Forms.Application.StartupPath+@"/support/data.mdb";
 		public config(){}
 		/// <summary>
 		/// 获取设置信息中邮件服务器
@@ -34,7 +34,7 @@ namespace HumanDesk
 			string strSource=fileHelper.ReadFileLine(strFileName,1);
 			char[] charSplit={'='};
 			string[] arrResult=strSource.Split(charSplit);
-			strResult=arrResult[1].ToString();
+			strResult=arrResult[1];
 			return strResult;
 		}
 		/// <summary>
@@ -46,7 +46,7 @@ namespace HumanDesk
 			string strSource=fileHelper.ReadFileLine(strFileName,3);
 			char[] charSplit={'='};
 			string[] arrResult=strSource.Split(charSplit);
-			strResult=arrResult[1].ToString();
+			strResult=arrResult[1];
 			return strResult;
 		}
 		/// <summary>
@@ -58,7 +58,7 @@ namespace HumanDesk
 			string strSource=fileHelper.ReadFileLine(strFileName,5);
 			char[] charSplit={'='};
 			string[] arrResult=strSource.Split(charSplit,2);
-			strResult=arrResult[1].ToString();
+			strResult=arrResult[1];
 			return strResult;
 		}
 		/// <summary>
@@ -70,7 +70,7 @@ namespace HumanDesk
 			string strSource=fileHelper.ReadFileLine(strFileName,7);
 			char[] charSplit={'='};
 			string[] arrResult=strSource.Split(charSplit);
-			strResult=arrResult[1].ToString();
+			strResult=arrResult[1];
 			return strResult;
 		}
 		/// <summary>
@@ -82,7 +82,7 @@ namespace HumanDesk
 			string strSource=fileHelper.ReadFileLine(strFileName,9);
 			char[] charSplit={'='};
 			string[] arrResult=strSource.Split(charSplit);
-			strResult=arrResult[1].ToString();
+			strResult=arrResult[1];
 			return strResult;
 		}
 		/// <summary>
@@ -94,7 +94,7 @@ namespace HumanDesk
 			string strSource=fileHelper.ReadFileLine(strFileName,11);
 			char[] charSplit={'='};
 			string[] arrResult=strSource.Split(charSplit);
-			strResult=arrResult[1].ToString();
+			strResult=arrResult[1];
 			return strResult;
 		}
 		/// <summary>
@@ -106,7 +106,7 @@ namespace HumanDesk
 			string strSource=fileHelper.ReadFileLine(strFileName,13);
 			char[] charSplit={'='};
 			string[] arrResult=strSource.Split(charSplit);
-			strResult=arrResult[1].ToString();
+			strResult=arrResult[1];
 			return strResult;
 		}
 	}

@@ -156,11 +156,11 @@ namespace HumanDesk.Tests
 		}
 
 		[Test]
-		public void FotmatDataTableColumns_RenamesMatchingColumns()
+		public void FormatDataTableColumns_RenamesMatchingColumns()
 		{
 			Hashtable ht = new Hashtable();
 			ht["KIND"] = " 类别 ";
-			DataTable dt = myDb.FotmatDataTableColumns(MakeTable(), ht);
+			DataTable dt = myDb.FormatDataTableColumns(MakeTable(), ht);
 
 			Assert.That(dt.Columns[0].ColumnName, Is.EqualTo("类别"));
 			Assert.That(dt.Columns[0].Caption, Is.EqualTo("类别"));
