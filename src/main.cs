@@ -1398,11 +1398,10 @@ namespace HumanDesk
 			Location = p;
 			Height = ScreenArea.Height;
 
-			string s = "";
 			// Navigate takes its optional arguments as ref object. A flag of 0 and an empty string
 			// are passed for the ones not used.
 			object flag = 0;  
-			object Nothing = s;
+			object Nothing = "";
 
 			// Each tag is searched for with its surrounding commas, so a short tag cannot match
 			// part of a longer one.
@@ -1549,18 +1548,16 @@ namespace HumanDesk
 				pop3.Connect(strUser,strPwd,strServer,110);
 				c = pop3.Count;
 			}
-			catch(Exception exc)
+			catch
 			{
-				string str = exc.Message.ToString();
 			}
 			try
 			{
 				// A failed disconnect is ignored, so the count already read is still returned.
 				pop3.Disconnect();
 			}
-			catch(Exception exc)
+			catch
 			{
-				string str = exc.Message.ToString();
 			}
 			return c;
 		}
@@ -1585,58 +1582,51 @@ namespace HumanDesk
 
 		private void menuItem1_Click(object sender, System.EventArgs e)
 		{
-			string s = "";
 			object flag = 0;  
-			object Nothing = s;
+			object Nothing = "";
 			axWebBrowser_news.Navigate(Application.StartupPath+"/hdesk_news.htm",ref flag, ref Nothing, ref Nothing, ref Nothing);		
 		
 		}
 
 		private void menuItem2_Click(object sender, System.EventArgs e)
 		{
-			string s = "";
 			object flag = 0;  
-			object Nothing = s;
+			object Nothing = "";
 			axWebBrowser_news.Navigate(Application.StartupPath+"/hdesk_news2.htm",ref flag, ref Nothing, ref Nothing, ref Nothing);		
 		}
 
 		private void menuItem3_Click(object sender, System.EventArgs e)
 		{
-			string s = "";
 			object flag = 0;  
-			object Nothing = s;
+			object Nothing = "";
 			axWebBrowser_news.Navigate(Application.StartupPath+"/hdesk_news3.htm",ref flag, ref Nothing, ref Nothing, ref Nothing);		
 		}
 
 		private void menuItem4_Click(object sender, System.EventArgs e)
 		{
-			string s = "";
 			object flag = 0;  
-			object Nothing = s;
+			object Nothing = "";
 			axWebBrowser_news.Navigate(Application.StartupPath+"/hdesk_news4.htm",ref flag, ref Nothing, ref Nothing, ref Nothing);		
 		}
 
 		private void menuItem5_Click(object sender, System.EventArgs e)
 		{
-			string s = "";
 			object flag = 0;  
-			object Nothing = s;
+			object Nothing = "";
 			axWebBrowser_news.Navigate(Application.StartupPath+"/hdesk_news5.htm",ref flag, ref Nothing, ref Nothing, ref Nothing);		
 		}
 
 		private void menuItem6_Click(object sender, System.EventArgs e)
 		{
-			string s = "";
 			object flag = 0;  
-			object Nothing = s;
+			object Nothing = "";
 			axWebBrowser_news.Navigate(Application.StartupPath+"/hdesk_news6.htm",ref flag, ref Nothing, ref Nothing, ref Nothing);		
 		}
 
 		private void menuItem7_Click(object sender, System.EventArgs e)
 		{
-			string s = "";
 			object flag = 0;  
-			object Nothing = s;
+			object Nothing = "";
 			axWebBrowser_news.Navigate(Application.StartupPath+"/hdesk_news7.htm",ref flag, ref Nothing, ref Nothing, ref Nothing);				
 		}
 
@@ -1717,13 +1707,13 @@ namespace HumanDesk
 				string[] sFile = openFileDialog_media.FileNames;
 				for(int i=0;i<sFile.Length;i++)
 				{
-					string s = myStr.GetFileName(sFile[i].ToString());
+					string s = myStr.GetFileName(sFile[i]);
 					// The extension is the text after the last dot, compared in lower case, so
 					// "a.MP3" is added too.
 					int p = s.LastIndexOf(".");
 					s = s.Substring(p+1,s.Length-p-1).ToLower();
 					if(s == "mp3" || s == "wmv" || s == "avi") 
-					listBox_playlist.Items.Add(myStr.GetFileName(sFile[i].ToString())+"--------------------"+sFile[i].ToString());
+					listBox_playlist.Items.Add(myStr.GetFileName(sFile[i])+"--------------------"+sFile[i]);
 				}
 			}
 			openFileDialog_media.Dispose();
@@ -1739,11 +1729,11 @@ namespace HumanDesk
 				string[] sFile = System.IO.Directory.GetFiles(folderBrowserDialog_media.SelectedPath);
 				for(int i=0;i<sFile.Length;i++)
 				{	
-					string s = myStr.GetFileName(sFile[i].ToString());
+					string s = myStr.GetFileName(sFile[i]);
 					int p = s.LastIndexOf(".");
 					s = s.Substring(p+1,s.Length-p-1).ToLower();
 					if(s == "mp3" || s == "wmv" || s == "avi" || s == "rm" || s == "rmvb") 
-					listBox_playlist.Items.Add(myStr.GetFileName(sFile[i].ToString())+"--------------------"+sFile[i].ToString());
+					listBox_playlist.Items.Add(myStr.GetFileName(sFile[i])+"--------------------"+sFile[i]);
 				}
 			}	
 
@@ -1807,14 +1797,11 @@ namespace HumanDesk
 
 		public string mediaUrl(string strPlayList)
 		{
-			string str;
-			str = strPlayList;
-			int i = str.LastIndexOf("--------------------");
+			int i = strPlayList.LastIndexOf("--------------------");
 			// The separator between display name and path is exactly 20 dashes, so i+20 is where
 			// the path starts. For "a.mp3" + 20 dashes + "C:\m\a.mp3", this returns "C:\m\a.mp3".
 			// LastIndexOf means only the last separator counts.
-			str = str.Substring(i+20,str.Length-i-20);
-			return str;
+			return strPlayList.Substring(i+20,strPlayList.Length-i-20);
 		}
 
 		private void timer_playtime_Tick(object sender, System.EventArgs e)
