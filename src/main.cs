@@ -27,9 +27,9 @@ namespace HumanDesk
 		private DevComponents.DotNetBar.PanelEx panelEx_NoteBook;
 		private System.Windows.Forms.PictureBox pictureBox3;
 		private DevComponents.DotNetBar.NavigationPanePanel navigationPanePanel1;
-		private DevComponents.DotNetBar.ButtonItem buttonItem_telnotor;
+		private DevComponents.DotNetBar.ButtonItem buttonItem_author;
 		private DevComponents.DotNetBar.ButtonItem buttonItem_myRoom;
-		private DevComponents.DotNetBar.ButtonItem buttonItem_Friends;
+		private DevComponents.DotNetBar.ButtonItem buttonItem_info;
 		private DevComponents.DotNetBar.PanelEx panelEx1;
 		private AxSHDocVw.AxWebBrowser axWebBrowser_news;
 		private System.Windows.Forms.Panel panel_news;
@@ -84,7 +84,7 @@ namespace HumanDesk
 
 		private System.Windows.Forms.MenuItem menuItem_radio5;
 		private System.Windows.Forms.MenuItem menuItem_addmp3;
-		private System.Windows.Forms.MenuItem menuItem_addmp3forder;
+		private System.Windows.Forms.MenuItem menuItem_addmp3folder;
 		private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog_media;
 		private System.Windows.Forms.Panel panel_medialist;
 		private System.Windows.Forms.Button btnShowHide_playlist;
@@ -212,7 +212,7 @@ namespace HumanDesk
 			this.btnMore_news = new System.Windows.Forms.Button();
 			this.btnShow_news = new System.Windows.Forms.Button();
 			this.btnHide_news = new System.Windows.Forms.Button();
-			this.buttonItem_Friends = new DevComponents.DotNetBar.ButtonItem();
+			this.buttonItem_info = new DevComponents.DotNetBar.ButtonItem();
 			this.navigationPanePanel3 = new DevComponents.DotNetBar.NavigationPanePanel();
 			this.panelEx_Sys = new DevComponents.DotNetBar.PanelEx();
 			this.pictureBox6 = new System.Windows.Forms.PictureBox();
@@ -230,7 +230,7 @@ namespace HumanDesk
 			this.label3 = new System.Windows.Forms.Label();
 			this.label2 = new System.Windows.Forms.Label();
 			this.label1 = new System.Windows.Forms.Label();
-			this.buttonItem_telnotor = new DevComponents.DotNetBar.ButtonItem();
+			this.buttonItem_author = new DevComponents.DotNetBar.ButtonItem();
 			this.timer_email = new System.Windows.Forms.Timer(this.components);
 			this.contextMenu_selectMedia = new System.Windows.Forms.ContextMenu();
 			this.menuItem8 = new System.Windows.Forms.MenuItem();
@@ -241,7 +241,7 @@ namespace HumanDesk
 			this.menuItem_radio5 = new System.Windows.Forms.MenuItem();
 			this.menuItem9 = new System.Windows.Forms.MenuItem();
 			this.menuItem_addmp3 = new System.Windows.Forms.MenuItem();
-			this.menuItem_addmp3forder = new System.Windows.Forms.MenuItem();
+			this.menuItem_addmp3folder = new System.Windows.Forms.MenuItem();
 			this.menuItem_clearList = new System.Windows.Forms.MenuItem();
 			this.folderBrowserDialog_media = new System.Windows.Forms.FolderBrowserDialog();
 			this.openFileDialog_media = new System.Windows.Forms.OpenFileDialog();
@@ -291,9 +291,9 @@ namespace HumanDesk
 			this.navigationPane1.ItemPaddingBottom = 2;
 			this.navigationPane1.ItemPaddingTop = 2;
 			this.navigationPane1.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-																						   this.buttonItem_Friends,
+																						   this.buttonItem_info,
 																						   this.buttonItem_myRoom,
-																						   this.buttonItem_telnotor});
+																						   this.buttonItem_author});
 			this.navigationPane1.Location = new System.Drawing.Point(0, 0);
 			this.navigationPane1.Name = "navigationPane1";
 			this.navigationPane1.NavigationBarHeight = 42;
@@ -327,7 +327,7 @@ namespace HumanDesk
 			this.navigationPanePanel1.DockPadding.Top = 1;
 			this.navigationPanePanel1.Location = new System.Drawing.Point(0, 24);
 			this.navigationPanePanel1.Name = "navigationPanePanel1";
-			this.navigationPanePanel1.ParentItem = this.buttonItem_Friends;
+			this.navigationPanePanel1.ParentItem = this.buttonItem_info;
 			this.navigationPanePanel1.Size = new System.Drawing.Size(176, 680);
 			this.navigationPanePanel1.Style.Alignment = System.Drawing.StringAlignment.Center;
 			this.navigationPanePanel1.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.BarBackground;
@@ -968,14 +968,14 @@ namespace HumanDesk
 			this.btnHide_news.Text = "▼";
 			this.btnHide_news.Click += new System.EventHandler(this.btnHide_news_Click);
 			// 
-			// buttonItem_Friends
+			// buttonItem_info
 			// 
-			this.buttonItem_Friends.Checked = true;
-			this.buttonItem_Friends.Image = ((System.Drawing.Image)(resources.GetObject("buttonItem_Friends.Image")));
-			this.buttonItem_Friends.Name = "buttonItem_Friends";
-			this.buttonItem_Friends.OptionGroup = "navBar";
-			this.buttonItem_Friends.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2003;
-			this.buttonItem_Friends.Text = "资讯";
+			this.buttonItem_info.Checked = true;
+			this.buttonItem_info.Image = ((System.Drawing.Image)(resources.GetObject("buttonItem_info.Image")));
+			this.buttonItem_info.Name = "buttonItem_info";
+			this.buttonItem_info.OptionGroup = "navBar";
+			this.buttonItem_info.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2003;
+			this.buttonItem_info.Text = "资讯";
 			// 
 			// navigationPanePanel3
 			// 
@@ -1172,7 +1172,7 @@ namespace HumanDesk
 			this.navigationPanePanel4.DockPadding.Top = 1;
 			this.navigationPanePanel4.Location = new System.Drawing.Point(0, 24);
 			this.navigationPanePanel4.Name = "navigationPanePanel4";
-			this.navigationPanePanel4.ParentItem = this.buttonItem_telnotor;
+			this.navigationPanePanel4.ParentItem = this.buttonItem_author;
 			this.navigationPanePanel4.Size = new System.Drawing.Size(176, 680);
 			this.navigationPanePanel4.Style.Alignment = System.Drawing.StringAlignment.Center;
 			this.navigationPanePanel4.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.BarBackground;
@@ -1216,13 +1216,13 @@ namespace HumanDesk
 			this.label1.TabIndex = 0;
 			this.label1.Text = "name:  Chen Wei";
 			// 
-			// buttonItem_telnotor
+			// buttonItem_author
 			// 
-			this.buttonItem_telnotor.Image = ((System.Drawing.Image)(resources.GetObject("buttonItem_telnotor.Image")));
-			this.buttonItem_telnotor.Name = "buttonItem_telnotor";
-			this.buttonItem_telnotor.OptionGroup = "navBar";
-			this.buttonItem_telnotor.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2003;
-			this.buttonItem_telnotor.Text = "关于作者";
+			this.buttonItem_author.Image = ((System.Drawing.Image)(resources.GetObject("buttonItem_author.Image")));
+			this.buttonItem_author.Name = "buttonItem_author";
+			this.buttonItem_author.OptionGroup = "navBar";
+			this.buttonItem_author.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2003;
+			this.buttonItem_author.Text = "关于作者";
 			// 
 			// timer_email
 			// 
@@ -1281,7 +1281,7 @@ namespace HumanDesk
 			this.menuItem9.Index = 1;
 			this.menuItem9.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 																					   this.menuItem_addmp3,
-																					   this.menuItem_addmp3forder,
+																					   this.menuItem_addmp3folder,
 																					   this.menuItem_clearList});
 			this.menuItem9.Text = "本地音乐";
 			// 
@@ -1291,11 +1291,11 @@ namespace HumanDesk
 			this.menuItem_addmp3.Text = "添加文件";
 			this.menuItem_addmp3.Click += new System.EventHandler(this.menuItem_addmp3_Click);
 			// 
-			// menuItem_addmp3forder
+			// menuItem_addmp3folder
 			// 
-			this.menuItem_addmp3forder.Index = 1;
-			this.menuItem_addmp3forder.Text = "添加文件夹";
-			this.menuItem_addmp3forder.Click += new System.EventHandler(this.menuItem_addmp3forder_Click);
+			this.menuItem_addmp3folder.Index = 1;
+			this.menuItem_addmp3folder.Text = "添加文件夹";
+			this.menuItem_addmp3folder.Click += new System.EventHandler(this.menuItem_addmp3folder_Click);
 			// 
 			// menuItem_clearList
 			// 
@@ -1719,7 +1719,7 @@ namespace HumanDesk
 			openFileDialog_media.Dispose();
 		}
 
-		private void menuItem_addmp3forder_Click(object sender, System.EventArgs e)
+		private void menuItem_addmp3folder_Click(object sender, System.EventArgs e)
 		{
 			StringHelper myStr = new StringHelper();
 			if(folderBrowserDialog_media.ShowDialog()==DialogResult.OK)
